@@ -17,6 +17,7 @@ public class menuJ : MonoBehaviour
 	Vector2 velocity;
 
 	public GameObject lockButton1;
+	public GameObject lockButton2;
 	public GameObject buyExplode;
 	public GameObject mainCamera;
 
@@ -76,6 +77,8 @@ public class menuJ : MonoBehaviour
 	}
 
 	public virtual void buyLight2 () {
+		lockButton2.SetActive(false);
+		Instantiate(buyExplode, lockButton2.transform.position, lockButton2.transform.rotation);
 	}
 
 	public virtual void Main () {
