@@ -22,6 +22,7 @@ namespace UnityEngine
 		public string name;
 		public bool activeSelf = true;
 		public Transform transform;
+		public GameObject gameObject => this;
 
 		public GameObject(string name)
 		{

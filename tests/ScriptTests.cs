@@ -63,6 +63,7 @@ public class ScriptTests
 		pause.buyLoad();
 		Assert.Equal(0, Application.loadedLevel);
 		menus.GetComponent<menu>().stageLoad();
+		Assert.Same(mainMenu.mainCamera, menus.GetComponent<menu>().mainCam);
 		Assert.Equal(3, Application.loadedLevel);
 	}
 

@@ -20,8 +20,7 @@ public class menu : MonoBehaviour
 
 		gameMenu = gameMenu.GetComponent<Canvas>();
 		score = score.GetComponent<Text>();
-		// GetComponent on a GameObject type leaves mainCam unchanged only if found.
-		mainCam = mainCam.GetComponent<GameObject>();
+		mainCam = mainCam.gameObject;
 	}
 
 
