@@ -22,11 +22,9 @@ public class menuJ : MonoBehaviour
 	public GameObject mainCamera;
 
 	public virtual void Start () {
-		var x = ((int)-500);
-		Vector3 _temp0 = target.position;
-		float _temp1;
-		_temp0.y = _temp1 = x;
-		target.position = _temp0;
+		Vector3 position = target.position;
+		position.y = -500;
+		target.position = position;
 	}
 
 	public virtual void Update () {
@@ -35,13 +33,11 @@ public class menuJ : MonoBehaviour
 	}
 
 	public virtual void moveCameraBallSelect () {
-		var x = ((int)-48);
 		// Vector3 is a struct, so the position is copied, edited and written back; assigning
 		// transform.position.y directly won't compile.
-		Vector3 _temp0 = mainCamera.transform.position;
-		float _temp1;
-		_temp0.y = _temp1 = x;
-		mainCamera.transform.position = _temp0;
+		Vector3 position = mainCamera.transform.position;
+		position.y = -48;
+		mainCamera.transform.position = position;
 	}
 
 	/// <summary>
@@ -49,26 +45,19 @@ public class menuJ : MonoBehaviour
 	/// either screen returns here.
 	/// </summary>
 	public virtual void moveCameraMainScreen () {
-		var x = ((int)0);
-		Vector3 _temp0 = mainCamera.transform.position;
-		int _temp1;
-		Vector3 _temp2;
-		float _temp3;
-		_temp0.y = _temp3 = x;
-		mainCamera.transform.position = _temp0;
-		_temp1 = 0;
-		_temp2 = mainCamera.transform.position;
-		float _temp4;
-		_temp2.x = _temp4 = _temp1;
-		mainCamera.transform.position = _temp2;
+		Vector3 position = mainCamera.transform.position;
+		Vector3 newPosition;
+		position.y = 0;
+		mainCamera.transform.position = position;
+		newPosition = mainCamera.transform.position;
+		newPosition.x = 0;
+		mainCamera.transform.position = newPosition;
 	}
 
 	public virtual void moveCameraLightEffect () {
-		var x = ((int)88);
-		Vector3 _temp0 = mainCamera.transform.position;
-		float _temp1;
-		_temp0.x = _temp1 = x;
-		mainCamera.transform.position = _temp0;
+		Vector3 position = mainCamera.transform.position;
+		position.x = 88;
+		mainCamera.transform.position = position;
 	}
 
 	public virtual void buyLight1 () {
